@@ -919,7 +919,7 @@ namespace LightTest
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoSize = true;
-			this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
+			this.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowOnly;
 			this.ClientSize = new System.Drawing.Size(1099, 326);
 			this.Controls.Add(this._026StepperControlGroupBox);
 			this.Controls.Add(this._026LightAndFocusControlGroupBox);
