@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+// The stand-in controller holds one set of registers for the whole process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace LightTest.Tests
+{
+    /// <summary>
+    /// Starts Main as Program does against the stand-in controller, and acts on its controls as a
+    /// user would.
+    /// </summary>
+    static class Harness
+    {
+        const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
+
+        /// <summary>
+        /// Powers the stand-in up afresh as the given unit type, then creates and shows Main.
+        /// </summary>
+        public static Main Start(int unitType, int steppers = 0)
+        {
+            for (int command = 0; command < 100; ++command)
+            {
+                Write(command, 0);
+            }
+            Write(8, unitType);
+            Write(58, steppers);
+            Write(32, 255);
+            Write(42, 255);
+            Write(11, 1);
+            Main main = new Main();
+            main.Show();
+            return main;
+        }
+
+        public static int Read(int command)
+        {
+            return Lghtlib.read_light((short)command, 0);
+        }
+
+        public static void Write(int command, int value)
+        {
+            Lghtlib.write_light((short)command, 0, value);
+        }
+
+        public static T Get<T>(object owner, string field)
+        {
+            return (T)owner.GetType().GetField(field, Hidden).GetValue(owner);
+        }
+
+        public static LightRing_Control Ring(Main main)
+        {
+            return Get<LightRing_Control>(main, "_lightRing_Control");
+        }
+
+        /// <summary>
+        /// Moves a scroll bar's thumb to value and raises its Scroll event.
+        /// </summary>
+        public static void Scroll(ScrollBar bar, int value)
+        {
+            bar.Value = value;
+            typeof(ScrollBar).GetMethod("OnScroll", Hidden)
+                .Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, value) });
+        }
+
+        /// <summary>
+        /// Fires one tick of Main's 500 ms timer.
+        /// </summary>
+        public static void Tick(Main main)
+        {
+            typeof(Timer).GetMethod("OnTick", Hidden)
+                .Invoke(Get<Timer>(main, "_lightUtilTimer"), new object[] { EventArgs.Empty });
+        }
+
+        public static void Click(Main main, string button)
+        {
+            Get<Button>(main, button).PerformClick();
+        }
+
+        /// <summary>
+        /// Indices of the ring's LEDs that are lit.
+        /// </summary>
+        public static int[] Lit(LightRing_Control ring)
+        {
+            List<object> leds = Get<System.Collections.IEnumerable>(ring, "_leds").Cast<object>().ToList();
+            return Enumerable.Range(0, leds.Count)
+                .Where(i => (bool)leds[i].GetType().GetProperty("EnableLED").GetValue(leds[i]))
+                .ToArray();
+        }
+
+        /// <summary>
+        /// Runs action, closing each message box it shows, and returns their texts.
+        /// </summary>
+        public static List<string> Messages(Action action)
+        {
+            List<string> texts = new List<string>();
+            using (Timer closer = new Timer())
+            {
+                closer.Interval = 50;
+                closer.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                    {
+                        // Mono's message box keeps its text in this field.
+                        texts.Add((string)box.GetType().GetField("msgbox_text", Hidden).GetValue(box));
+                        box.Close();
+                    }
+                };
+                closer.Start();
+                action();
+            }
+            return texts;
+        }
+    }
+}
