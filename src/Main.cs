@@ -644,6 +644,7 @@ namespace LightTest
 			this._026StepperControlJobPosButton.TabIndex = 32;
 			this._026StepperControlJobPosButton.Text = "Jog +";
 			this._026StepperControlJobPosButton.UseVisualStyleBackColor = true;
+			this._026StepperControlJobPosButton.Click += new System.EventHandler(this._026StepperControlJobPosButton_Click);
 			// 
 			// _026StepperControlJogNegButton
 			// 
@@ -653,6 +654,7 @@ namespace LightTest
 			this._026StepperControlJogNegButton.TabIndex = 31;
 			this._026StepperControlJogNegButton.Text = "Jog -";
 			this._026StepperControlJogNegButton.UseVisualStyleBackColor = true;
+			this._026StepperControlJogNegButton.Click += new System.EventHandler(this._026StepperControlJogNegButton_Click);
 			// 
 			// _026StepperControlUpdateButton
 			// 
@@ -662,6 +664,7 @@ namespace LightTest
 			this._026StepperControlUpdateButton.TabIndex = 30;
 			this._026StepperControlUpdateButton.Text = "Update";
 			this._026StepperControlUpdateButton.UseVisualStyleBackColor = true;
+			this._026StepperControlUpdateButton.Click += new System.EventHandler(this._026StepperControlUpdateButton_Click);
 			// 
 			// _026StepperControlPlus5KButton
 			// 
@@ -671,6 +674,7 @@ namespace LightTest
 			this._026StepperControlPlus5KButton.TabIndex = 29;
 			this._026StepperControlPlus5KButton.Text = "+5000";
 			this._026StepperControlPlus5KButton.UseVisualStyleBackColor = true;
+			this._026StepperControlPlus5KButton.Click += new System.EventHandler(this._026StepperControlPlus5KButton_Click);
 			// 
 			// _026StepperControlFeedTextBox
 			// 
@@ -817,6 +821,7 @@ namespace LightTest
 			this._026FocusControlStopCaptureButton.TabIndex = 42;
 			this._026FocusControlStopCaptureButton.Text = "Stop Capture";
 			this._026FocusControlStopCaptureButton.UseVisualStyleBackColor = true;
+			this._026FocusControlStopCaptureButton.Click += new System.EventHandler(this._026FocusControlStopCaptureButton_Click);
 			// 
 			// _026FocusControlStartCaptureButton
 			// 
