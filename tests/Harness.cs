@@ -81,6 +81,11 @@ namespace LightTest.Tests
             Get<Button>(main, button).PerformClick();
         }
 
+        public static void Enter(Main main, string textBox, string text)
+        {
+            Get<TextBox>(main, textBox).Text = text;
+        }
+
         /// <summary>
         /// Indices of the ring's LEDs that are lit.
         /// </summary>
