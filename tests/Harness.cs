@@ -19,9 +19,9 @@ namespace LightTest.Tests
         const BindingFlags Hidden = BindingFlags.NonPublic | BindingFlags.Instance;
 
         /// <summary>
-        /// Powers the stand-in up afresh as the given unit type, then creates and shows Main.
+        /// Powers the stand-in up afresh as the given unit type.
         /// </summary>
-        public static Main Start(int unitType, int steppers = 0)
+        public static void PowerOn(int unitType, int steppers = 0)
         {
             for (int command = 0; command < 100; ++command)
             {
@@ -32,9 +32,22 @@ namespace LightTest.Tests
             Write(32, 255);
             Write(42, 255);
             Write(11, 1);
+        }
+
+        /// <summary>
+        /// Creates and shows Main as Program does.
+        /// </summary>
+        public static Main Open()
+        {
             Main main = new Main();
             main.Show();
             return main;
+        }
+
+        public static Main Start(int unitType, int steppers = 0)
+        {
+            PowerOn(unitType, steppers);
+            return Open();
         }
 
         public static int Read(int command)
@@ -58,13 +71,19 @@ namespace LightTest.Tests
         }
 
         /// <summary>
-        /// Moves a scroll bar's thumb to value and raises its Scroll event.
+        /// Moves the thumb of the owner's scroll bar to value and raises its Scroll event.
         /// </summary>
-        public static void Scroll(ScrollBar bar, int value)
+        public static void Scroll(object owner, string bar, int value)
         {
-            bar.Value = value;
+            ScrollBar scrollBar = Get<ScrollBar>(owner, bar);
+            scrollBar.Value = value;
             typeof(ScrollBar).GetMethod("OnScroll", Hidden)
-                .Invoke(bar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, value) });
+                .Invoke(scrollBar, new object[] { new ScrollEventArgs(ScrollEventType.ThumbPosition, value) });
+        }
+
+        public static void Check(object owner, string box, bool value)
+        {
+            Get<CheckBox>(owner, box).Checked = value;
         }
 
         /// <summary>
