@@ -168,7 +168,7 @@ namespace LightTest
             // LightRing_Control
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
             this.Controls.Add(this.groupBox1);
             this.Name = "LightRing_Control";
             this.Size = new System.Drawing.Size(380, 320);

@@ -20,7 +20,13 @@ namespace LightTest.Tests
                 Assert.Equal(control, Harness.Get<System.Windows.Forms.GroupBox>(main, "_022ControlGroupBox").Visible);
                 Assert.Equal(stepper, Harness.Get<System.Windows.Forms.GroupBox>(main, "_026StepperControlGroupBox").Visible);
                 Assert.Equal(stepper, Harness.Get<System.Windows.Forms.GroupBox>(main, "_026LightAndFocusControlGroupBox").Visible);
-                Assert.Equal(leds, Harness.Get<System.Collections.IList>(Harness.Ring(main), "_leds").Count);
+                LightRing_Control ring = Harness.Ring(main);
+                Assert.Equal(leds, Harness.Get<System.Collections.IList>(ring, "_leds").Count);
+                foreach (string name in new[] { "_powerVScrollBar", "_enableCheckBox" })
+                {
+                    System.Windows.Forms.Control inner = Harness.Get<System.Windows.Forms.Control>(ring, name);
+                    Assert.True(ring.ClientRectangle.Contains(ring.RectangleToClient(inner.RectangleToScreen(inner.ClientRectangle))), name);
+                }
             }
         }
 
