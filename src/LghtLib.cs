@@ -12,8 +12,10 @@ namespace LightTest
         private const string DLLImportReference = "lghtlb32.dll";
 
         // DLL Entry Points
+        // The library keeps the version string; read the pointer with Marshal.PtrToStringAnsi
+        // and do not free it.
         [DllImport("lghtlb32.dll", EntryPoint = "lightlib_version", ExactSpelling = true)]
-        public static extern string lightlib_version();
+        public static extern IntPtr lightlib_version();
 
         /// <summary>
         /// ExactSpelling makes the runtime bind only the named export, without trying A or W
