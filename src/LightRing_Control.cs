@@ -26,6 +26,11 @@ namespace LightTest
         /// </summary>
         Image _bufferImage;
 
+        /// <summary>
+        /// The one brush every lit LED draws with; GetBrushFromIntensity recolours it.
+        /// </summary>
+        SolidBrush _ledBrush = new SolidBrush(Color.White);
+
         public LightRing_Control()
         {
             // Must run before BuildRingControl, which reads and writes the scroll bars created
@@ -55,7 +60,7 @@ namespace LightTest
 
         /// <summary>
         /// Resets width and direction to 0, power to 127 and both enables to off, rebuilds the LED
-        /// layout, then resizes the width and direction bars.
+        /// layout, then resizes the width and direction bars and redraws the ring.
         /// </summary>
         public void BuildRingControl(bool isExtendedLightRing)
         {
@@ -109,12 +114,13 @@ namespace LightTest
             // Parking at Minimum keeps Value in range when Maximum drops from 31 to 15.
             _directionHScrollbar.Value = _directionHScrollbar.Minimum;
             _directionHScrollbar.Maximum = _maxDirection;
-            if (prevDirectionVal <= _widthVScrollbar.Maximum)
+            if (prevDirectionVal <= _directionHScrollbar.Maximum)
             {
                 _directionHScrollbar.Value = prevDirectionVal;
             }
 
             _powerVScrollBar.Minimum = -255;
+            UpdateLEDsForNewSettings();
         }
 
         /// <summary>
@@ -340,6 +346,10 @@ namespace LightTest
             }
 
             // Draw to buffer
+            if (_bufferImage != null)
+            {
+                _bufferImage.Dispose();
+            }
             _bufferImage = new Bitmap(Width, Height);
 
             using (Graphics g = Graphics.FromImage(_bufferImage))
@@ -414,7 +424,8 @@ namespace LightTest
         Brush GetBrushFromIntensity()
         {
             int brightness = _currentLEDIntensity / 2 + 127;
-            return new SolidBrush(Color.FromArgb(brightness, brightness, brightness));
+            _ledBrush.Color = Color.FromArgb(brightness, brightness, brightness);
+            return _ledBrush;
         }
 
         #region Events
