@@ -992,11 +992,11 @@ namespace LightTest
 		{
 			Readback();
 
-			// Hardware that is neither 022 nor 036 takes the stepper branch here whether or not
-			// _hasStepperControl is set.
+			// A 022 with a stepper shows both the Control group and the stepper group, so it
+			// polls both.
 			if (_is022 || _is036)
 				_022ControlReadyCheckbox.Checked = (Lghtlib.read_light(11, 0) == 0) ? false : true;
-			else
+			if (_hasStepperControl)
 			{
 				int ret_limit =  Lghtlib.read_light(51, 0);
 
