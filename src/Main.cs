@@ -29,17 +29,17 @@ namespace LightTest
 		private System.Windows.Forms.CheckBox _022ControlEnableCheckBox;
 		private System.Windows.Forms.CheckBox _022ControlReadyCheckbox;
 		private System.Windows.Forms.Button _022Store3Button;
-		private System.Windows.Forms.Button _002Memory3Button;
+		private System.Windows.Forms.Button _022Memory3Button;
 		private System.Windows.Forms.Button _022Store2Button;
-		private System.Windows.Forms.Button _002Memory2Button;
+		private System.Windows.Forms.Button _022Memory2Button;
 		private System.Windows.Forms.Button _022Store1Button;
-		private System.Windows.Forms.Button _002Memory1Button;
+		private System.Windows.Forms.Button _022Memory1Button;
         private System.Windows.Forms.Timer _lightUtilTimer;
         private System.Windows.Forms.GroupBox _026StepperControlGroupBox;
         private System.Windows.Forms.TextBox _026StepperControlDebugValTextBox;
         private System.Windows.Forms.CheckBox _026StepperControlNegativeLimitCheckBox;
         private System.Windows.Forms.CheckBox _026StepperControlPositiveLimitCheckBox;
-        private System.Windows.Forms.Button _026StepperControlJobPosButton;
+        private System.Windows.Forms.Button _026StepperControlJogPosButton;
         private System.Windows.Forms.Button _026StepperControlJogNegButton;
         private System.Windows.Forms.Button _026StepperControlUpdateButton;
         private System.Windows.Forms.Button _026StepperControlPlus5KButton;
@@ -218,11 +218,11 @@ namespace LightTest
 			this._022ControlEnableCheckBox = new System.Windows.Forms.CheckBox();
 			this._022ControlReadyCheckbox = new System.Windows.Forms.CheckBox();
 			this._022Store3Button = new System.Windows.Forms.Button();
-			this._002Memory3Button = new System.Windows.Forms.Button();
+			this._022Memory3Button = new System.Windows.Forms.Button();
 			this._022Store2Button = new System.Windows.Forms.Button();
-			this._002Memory2Button = new System.Windows.Forms.Button();
+			this._022Memory2Button = new System.Windows.Forms.Button();
 			this._022Store1Button = new System.Windows.Forms.Button();
-			this._002Memory1Button = new System.Windows.Forms.Button();
+			this._022Memory1Button = new System.Windows.Forms.Button();
 			this._lightUtilTimer = new System.Windows.Forms.Timer(this.components);
 			this._026StepperControlGroupBox = new System.Windows.Forms.GroupBox();
 			this._026StepperControlLimitTextBox = new System.Windows.Forms.TextBox();
@@ -238,7 +238,7 @@ namespace LightTest
 			this._026StepperControlDebugValTextBox = new System.Windows.Forms.TextBox();
 			this._026StepperControlNegativeLimitCheckBox = new System.Windows.Forms.CheckBox();
 			this._026StepperControlPositiveLimitCheckBox = new System.Windows.Forms.CheckBox();
-			this._026StepperControlJobPosButton = new System.Windows.Forms.Button();
+			this._026StepperControlJogPosButton = new System.Windows.Forms.Button();
 			this._026StepperControlJogNegButton = new System.Windows.Forms.Button();
 			this._026StepperControlUpdateButton = new System.Windows.Forms.Button();
 			this._026StepperControlPlus5KButton = new System.Windows.Forms.Button();
@@ -389,11 +389,11 @@ namespace LightTest
 			this._022ControlGroupBox.Controls.Add(this._022ControlEnableCheckBox);
 			this._022ControlGroupBox.Controls.Add(this._022ControlReadyCheckbox);
 			this._022ControlGroupBox.Controls.Add(this._022Store3Button);
-			this._022ControlGroupBox.Controls.Add(this._002Memory3Button);
+			this._022ControlGroupBox.Controls.Add(this._022Memory3Button);
 			this._022ControlGroupBox.Controls.Add(this._022Store2Button);
-			this._022ControlGroupBox.Controls.Add(this._002Memory2Button);
+			this._022ControlGroupBox.Controls.Add(this._022Memory2Button);
 			this._022ControlGroupBox.Controls.Add(this._022Store1Button);
-			this._022ControlGroupBox.Controls.Add(this._002Memory1Button);
+			this._022ControlGroupBox.Controls.Add(this._022Memory1Button);
 			this._022ControlGroupBox.Dock = System.Windows.Forms.DockStyle.Left;
 			this._022ControlGroupBox.Location = new System.Drawing.Point(520, 0);
 			this._022ControlGroupBox.Name = "_022ControlGroupBox";
@@ -434,15 +434,15 @@ namespace LightTest
 			this._022Store3Button.UseVisualStyleBackColor = true;
 			this._022Store3Button.Click += new System.EventHandler(this._022Store3Button_Click);
 			// 
-			// _002Memory3Button
+			// _022Memory3Button
 			// 
-			this._002Memory3Button.Location = new System.Drawing.Point(6, 99);
-			this._002Memory3Button.Name = "_002Memory3Button";
-			this._002Memory3Button.Size = new System.Drawing.Size(75, 23);
-			this._002Memory3Button.TabIndex = 4;
-			this._002Memory3Button.Text = "Memory 3";
-			this._002Memory3Button.UseVisualStyleBackColor = true;
-			this._002Memory3Button.Click += new System.EventHandler(this._002Memory3Button_Click);
+			this._022Memory3Button.Location = new System.Drawing.Point(6, 99);
+			this._022Memory3Button.Name = "_022Memory3Button";
+			this._022Memory3Button.Size = new System.Drawing.Size(75, 23);
+			this._022Memory3Button.TabIndex = 4;
+			this._022Memory3Button.Text = "Memory 3";
+			this._022Memory3Button.UseVisualStyleBackColor = true;
+			this._022Memory3Button.Click += new System.EventHandler(this._022Memory3Button_Click);
 			// 
 			// _022Store2Button
 			// 
@@ -454,15 +454,15 @@ namespace LightTest
 			this._022Store2Button.UseVisualStyleBackColor = true;
 			this._022Store2Button.Click += new System.EventHandler(this._022Store2Button_Click);
 			// 
-			// _002Memory2Button
+			// _022Memory2Button
 			// 
-			this._002Memory2Button.Location = new System.Drawing.Point(6, 70);
-			this._002Memory2Button.Name = "_002Memory2Button";
-			this._002Memory2Button.Size = new System.Drawing.Size(75, 23);
-			this._002Memory2Button.TabIndex = 2;
-			this._002Memory2Button.Text = "Memory 2";
-			this._002Memory2Button.UseVisualStyleBackColor = true;
-			this._002Memory2Button.Click += new System.EventHandler(this._002Memory2Button_Click);
+			this._022Memory2Button.Location = new System.Drawing.Point(6, 70);
+			this._022Memory2Button.Name = "_022Memory2Button";
+			this._022Memory2Button.Size = new System.Drawing.Size(75, 23);
+			this._022Memory2Button.TabIndex = 2;
+			this._022Memory2Button.Text = "Memory 2";
+			this._022Memory2Button.UseVisualStyleBackColor = true;
+			this._022Memory2Button.Click += new System.EventHandler(this._022Memory2Button_Click);
 			// 
 			// _022Store1Button
 			// 
@@ -474,15 +474,15 @@ namespace LightTest
 			this._022Store1Button.UseVisualStyleBackColor = true;
 			this._022Store1Button.Click += new System.EventHandler(this._022Store1Button_Click);
 			// 
-			// _002Memory1Button
+			// _022Memory1Button
 			// 
-			this._002Memory1Button.Location = new System.Drawing.Point(6, 41);
-			this._002Memory1Button.Name = "_002Memory1Button";
-			this._002Memory1Button.Size = new System.Drawing.Size(75, 23);
-			this._002Memory1Button.TabIndex = 0;
-			this._002Memory1Button.Text = "Memory 1";
-			this._002Memory1Button.UseVisualStyleBackColor = true;
-			this._002Memory1Button.Click += new System.EventHandler(this._002Memory1Button_Click);
+			this._022Memory1Button.Location = new System.Drawing.Point(6, 41);
+			this._022Memory1Button.Name = "_022Memory1Button";
+			this._022Memory1Button.Size = new System.Drawing.Size(75, 23);
+			this._022Memory1Button.TabIndex = 0;
+			this._022Memory1Button.Text = "Memory 1";
+			this._022Memory1Button.UseVisualStyleBackColor = true;
+			this._022Memory1Button.Click += new System.EventHandler(this._022Memory1Button_Click);
 			// 
 			// _lightUtilTimer
 			// 
@@ -505,7 +505,7 @@ namespace LightTest
 			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlDebugValTextBox);
 			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlNegativeLimitCheckBox);
 			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlPositiveLimitCheckBox);
-			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlJobPosButton);
+			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlJogPosButton);
 			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlJogNegButton);
 			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlUpdateButton);
 			this._026StepperControlGroupBox.Controls.Add(this._026StepperControlPlus5KButton);
@@ -636,15 +636,15 @@ namespace LightTest
 			this._026StepperControlPositiveLimitCheckBox.Text = "Positive Limit";
 			this._026StepperControlPositiveLimitCheckBox.UseVisualStyleBackColor = true;
 			// 
-			// _026StepperControlJobPosButton
+			// _026StepperControlJogPosButton
 			// 
-			this._026StepperControlJobPosButton.Location = new System.Drawing.Point(107, 244);
-			this._026StepperControlJobPosButton.Name = "_026StepperControlJobPosButton";
-			this._026StepperControlJobPosButton.Size = new System.Drawing.Size(75, 23);
-			this._026StepperControlJobPosButton.TabIndex = 32;
-			this._026StepperControlJobPosButton.Text = "Jog +";
-			this._026StepperControlJobPosButton.UseVisualStyleBackColor = true;
-			this._026StepperControlJobPosButton.Click += new System.EventHandler(this._026StepperControlJobPosButton_Click);
+			this._026StepperControlJogPosButton.Location = new System.Drawing.Point(107, 244);
+			this._026StepperControlJogPosButton.Name = "_026StepperControlJogPosButton";
+			this._026StepperControlJogPosButton.Size = new System.Drawing.Size(75, 23);
+			this._026StepperControlJogPosButton.TabIndex = 32;
+			this._026StepperControlJogPosButton.Text = "Jog +";
+			this._026StepperControlJogPosButton.UseVisualStyleBackColor = true;
+			this._026StepperControlJogPosButton.Click += new System.EventHandler(this._026StepperControlJogPosButton_Click);
 			// 
 			// _026StepperControlJogNegButton
 			// 
@@ -1025,17 +1025,17 @@ namespace LightTest
 			CommitCurrent_022_SettingsToVirtualStore(2);	
 		}
 
-		private void _002Memory1Button_Click(object sender, EventArgs e)
+		private void _022Memory1Button_Click(object sender, EventArgs e)
 		{
 			Recall_022_VirtualSettings(0);
 		}
 
-		private void _002Memory2Button_Click(object sender, EventArgs e)
+		private void _022Memory2Button_Click(object sender, EventArgs e)
 		{
 			Recall_022_VirtualSettings(1);
 		}
 
-		private void _002Memory3Button_Click(object sender, EventArgs e)
+		private void _022Memory3Button_Click(object sender, EventArgs e)
 		{
 			Recall_022_VirtualSettings(2);
 		}
@@ -1177,7 +1177,7 @@ namespace LightTest
             }
         }
 
-        private void _026StepperControlJobPosButton_Click(object sender, EventArgs e)
+        private void _026StepperControlJogPosButton_Click(object sender, EventArgs e)
         {
             try
             {

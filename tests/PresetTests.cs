@@ -46,7 +46,7 @@ namespace LightTest.Tests
                 Harness.Click(main, "_022Store2Button");
                 Set(main, 10, 1, 2, 30, 40, false);
 
-                Harness.Click(main, "_002Memory2Button");
+                Harness.Click(main, "_022Memory2Button");
 
                 int[] stored = { 200, 9, 5, 1, 120, 80, 1, 1, 1 };
                 Assert.Equal(stored, Screen(main));
@@ -61,7 +61,7 @@ namespace LightTest.Tests
             {
                 Set(main, 200, 9, 5, 120, 80, true);
 
-                Harness.Click(main, "_002Memory3Button");
+                Harness.Click(main, "_022Memory3Button");
 
                 Assert.All(Screen(main), value => Assert.Equal(0, value));
                 Assert.All(PresetRegisters.Select(Harness.Read), value => Assert.Equal(0, value));

@@ -43,7 +43,7 @@ namespace LightTest.Tests
 
         [Theory]
         [InlineData("_026StepperControlJogNegButton", int.MinValue)]
-        [InlineData("_026StepperControlJobPosButton", int.MaxValue)]
+        [InlineData("_026StepperControlJogPosButton", int.MaxValue)]
         public void JogSendsFarTargetAndFeedAndClearsFocus(string button, int target)
         {
             using (Main main = Harness.Start(2))
