@@ -14,30 +14,30 @@ namespace LightTest
         // DLL Entry Points
         // The library keeps the version string; read the pointer with Marshal.PtrToStringAnsi
         // and do not free it.
-        [DllImport("lghtlb32.dll", EntryPoint = "lightlib_version", ExactSpelling = true)]
+        [DllImport(DLLImportReference, EntryPoint = "lightlib_version", ExactSpelling = true)]
         public static extern IntPtr lightlib_version();
 
         /// <summary>
         /// ExactSpelling makes the runtime bind only the named export, without trying A or W
         /// suffixed variants.
         /// </summary>
-        [DllImport("lghtlb32.dll", EntryPoint = "open_light", ExactSpelling = true)]
+        [DllImport(DLLImportReference, EntryPoint = "open_light", ExactSpelling = true)]
         public static extern Int16 open_light();
 
-        [DllImport("lghtlb32.dll", EntryPoint = "close_light", ExactSpelling = true)]
+        [DllImport(DLLImportReference, EntryPoint = "close_light", ExactSpelling = true)]
         public static extern void close_light();
 
         /// <summary>
         /// Commands travel as 16-bit values, so COMMANDS members are cast to Int16; every code
         /// below fits.
         /// </summary>
-        [DllImport("lghtlb32.dll", EntryPoint = "read_light", ExactSpelling = true)]
+        [DllImport(DLLImportReference, EntryPoint = "read_light", ExactSpelling = true)]
         public static extern int read_light(Int16 command, Int16 channel);
 
         /// <summary>
         /// Unlike command and channel, the value written is a full 32-bit int.
         /// </summary>
-        [DllImport("lghtlb32.dll", EntryPoint = "write_light", ExactSpelling = true)]
+        [DllImport(DLLImportReference, EntryPoint = "write_light", ExactSpelling = true)]
         public static extern void write_light(Int16 command, Int16 channel, int value);
 
         // Constants (from C header)
