@@ -116,8 +116,7 @@ namespace LightTest
 
 			// A nonzero status means no connection; returning skips every hardware read and the
 			// first Readback.
-			int status = Lghtlib.open_light();		
-			if (status != 0)
+			if (Lghtlib.open_light() != 0)
 			{
 				MessageBox.Show("Cannot connect to Light Controller", "Velbetor 022 Lighting Control Panel", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				Close();
@@ -136,8 +135,7 @@ namespace LightTest
             if (hardwareType == 1)
 			{
 				_is022 = true;
-                int axis4Enabled = Lghtlib.read_light(58, 0);
-				if (axis4Enabled > 0)
+				if (Lghtlib.read_light(58, 0) > 0)
 				{
 					_hasStepperControl = true;
 				}
@@ -1152,7 +1150,7 @@ namespace LightTest
             {
                 // The target is bumped in the text box first, so UpdateStepper sends the new
                 // value; "10" becomes "5010". If the text is not a number, nothing is sent.
-                _026StepperControlTargetTextBox.Text = (int.Parse(_026StepperControlTargetTextBox.Text) + 5000).ToString(); ;
+                _026StepperControlTargetTextBox.Text = (int.Parse(_026StepperControlTargetTextBox.Text) + 5000).ToString();
                 UpdateStepper();
             }
             catch (FormatException)
@@ -1261,7 +1259,7 @@ namespace LightTest
 			_lightUtilTimer.Enabled = false;
             _lightRing_Control.RingPower = _022_IntensityMemory[index];
             Lghtlib.write_light(21, 0, _lightRing_Control.RingPower);    
-            _lightRing_Control.RingDirection = _022_DirectionMemory[index]; ;
+            _lightRing_Control.RingDirection = _022_DirectionMemory[index];
 			Lghtlib.write_light(25, 0, _lightRing_Control.RingDirection);    
             _lightRing_Control.RingWidth = _022_WidthMemory[index];
 			Lghtlib.write_light(23, 0, _lightRing_Control.RingWidth);
